@@ -1,0 +1,36 @@
+using System;
+
+namespace TouchXperience.Extensions
+{
+    /// <summary>
+    /// Menu classes carry this attribute; a bare name gets the icon "Folder" and no resource name.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class MenuAttribute : Attribute
+    {
+        public MenuAttribute(string name) : this(name, "Folder", null)
+        { }
+
+        public MenuAttribute(string name, string iconName): this(name, iconName, null)
+        { }
+
+        /// <summary>
+        /// Values are set only here; the private setters make the attribute read-only afterwards.
+        /// </summary>
+        public MenuAttribute(string name, string iconName, string resourceName)
+        {
+            this.Name = name;
+            this.IconName = iconName;
+            this.ResourceName = resourceName;
+        }
+
+        public string Name { get; private set; }
+        public string IconName { get; private set; }
+        public string ResourceName { get; private set; }
+
+        public override string ToString()
+        {
+            return this.Name;
+        }
+    }
+}
